@@ -1,0 +1,3 @@
+// Stand-in for HOTween: nothing in it is called.
+namespace Holoville.HOTween {
+}
