@@ -42,10 +42,6 @@ public class MouseScrollInputController : MonoBehaviour {
 					else{
 						mouseX=touch.deltaPosition.x;
 						mouseY=touch.deltaPosition.y;
-						FPSRigidBodyWalker.moveforward =	false;
-						FPSRigidBodyWalker.movebackward =	false;
-						FPSRigidBodyWalker.moveleft		=	false;
-						FPSRigidBodyWalker.moveright	=	false;
 					}
 				}
 				
@@ -61,9 +57,13 @@ public class MouseScrollInputController : MonoBehaviour {
 			thumbpadcontroller.Reset();
 		}
 		
-		// A frame with no pad touch returns the knob to its start, even while other fingers are
-		// down.
+		// A frame with no pad touch stops walking and returns the knob to its start, even while
+		// other fingers are down.
 		if(!istouchpadtouch){
+			FPSRigidBodyWalker.moveforward =	false;
+			FPSRigidBodyWalker.movebackward =	false;
+			FPSRigidBodyWalker.moveleft		=	false;
+			FPSRigidBodyWalker.moveright	=	false;
 			thumbpadcontroller.Reset();
 		}
 	}

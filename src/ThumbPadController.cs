@@ -31,14 +31,14 @@ public class ThumbPadController : MonoBehaviour {
 			Vector3 forward=Vector3.right;
 			
 			// Angle from +x runs 0 to 180, and the sign of y picks forward or back. Up to 45 is
-			// right and 135 or more is left. Exactly 0, as at the centre, sets nothing.
+			// right and 135 or more is left. The centre sets nothing.
 			float angle=Vector3.Angle(forward,directionnormalized);
 			FPSRigidBodyWalker.moveforward 	=	false;
 			FPSRigidBodyWalker.movebackward 	=	false;
 			FPSRigidBodyWalker.moveleft 		=	false;
 			FPSRigidBodyWalker.moveright 		=	false;
 			if(directionnormalized.y>=0){
-				if(angle>0 && angle<=45){
+				if(distance>0 && angle<=45){
 					FPSRigidBodyWalker.moveright 	=	true;
 				}else if(angle>45 && angle<135){
 					FPSRigidBodyWalker.moveforward =	true;

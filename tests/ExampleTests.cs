@@ -16,8 +16,8 @@ public class ExampleTests {
 	[Fact]
 	public void TouchElsewhereStopsWalking() {
 		Frame(input, "205 154 0 20;205 170 0 20");
-		Assert.Equal("knob -4.00 -3.00 forward", Frame(input, "-2000 0 0 0"));
-		Assert.Equal("knob -4.00 -3.00", Frame(input, "500 400 10 5"));
+		Assert.Equal("knob -4.00 -2.40 forward", Frame(input, "205 154 0 20;500 400 10 5"));
+		Assert.Equal("knob -4.00 -3.00", Frame(input, "-2000 0 0 0"));
 	}
 
 	[Fact]
