@@ -14,7 +14,7 @@ public class ThumbPadController : MonoBehaviour {
 		initalposition=tr.position;
 		// Maps pixel deltas to world units by screen height: at 768 px, one pixel moves the knob
 		// 0.02.
-		sensitivty=15.36f/(Screen.height *1f);
+		sensitivty=15.36f/Screen.height;
 	}
 	
 	public void UpdateControl(Vector3 currentpos){
