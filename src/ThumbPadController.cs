@@ -28,11 +28,10 @@ public class ThumbPadController : MonoBehaviour {
 			tr.position=new Vector3(tempnewpos.x+newinput.x,tempnewpos.y+newinput.y,tempnewpos.z);
 			lastpos=	currentpos;
 			Vector3 directionnormalized = direction.normalized*distance/0.62f;
-			Vector3 forward=Vector3.right;
 			
 			// Angle from +x runs 0 to 180, and the sign of y picks forward or back. Up to 45 is
 			// right and 135 or more is left. The centre sets nothing.
-			float angle=Vector3.Angle(forward,directionnormalized);
+			float angle=Vector3.Angle(Vector3.right,directionnormalized);
 			FPSRigidBodyWalker.moveforward 	=	false;
 			FPSRigidBodyWalker.movebackward 	=	false;
 			FPSRigidBodyWalker.moveleft 		=	false;
