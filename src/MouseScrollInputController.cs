@@ -19,16 +19,14 @@ public class MouseScrollInputController : MonoBehaviour {
 		// Cleared every frame, so only a touch landing on the pad this frame keeps the knob
 		// off-centre.
 		istouchpadtouch =false;
-		Vector2 screencoord=Vector2.zero;
 		int totaltouches=Input.touchCount;
 		if(totaltouches>0)
 		{
 			for(int i=0;i<totaltouches;i++)
 			{
 				Touch touch=Input.GetTouch(i);
-				screencoord=touch.position;
 
-				Ray ray = uicamera.ScreenPointToRay(screencoord);
+				Ray ray = uicamera.ScreenPointToRay(touch.position);
 				RaycastHit hit;
 				// Only colliders on layer 20 within 100 units of the UI camera count.
 				int layerMask = 1 << 20;

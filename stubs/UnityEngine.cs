@@ -6,7 +6,6 @@ using static System.Reflection.BindingFlags;
 namespace UnityEngine {
 	public struct Vector2 {
 		public float x, y;
-		public static readonly Vector2 zero;
 		public static Vector2 operator *(Vector2 a, float d) => new Vector2 { x = a.x * d, y = a.y * d };
 		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
 	}
